@@ -1,0 +1,178 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using System.Diagnostics;
+using System.IO;
+
+namespace CTRPF_Drawer
+{
+    public partial class MainForm : Form
+    {
+		// Get If Process Exists
+        private bool ProcessExists(String PName)
+        {
+            return Process.GetProcesses().Any(Get => Get.ProcessName == PName);
+        }
+
+        /// Bitmap File
+        private Bitmap BitmapFile;
+
+        public MainForm()
+        {
+            InitializeComponent();
+
+            DialogResult DialogWelcomeWindow =
+                MessageBox.Show("Welcome :)", "CTRPF Drawer",
+                MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        // When You Click Information Button
+        private void InformationsMouseClick(object sender, MouseEventArgs e)
+        {
+            DialogResult DialogInformationsWindow =
+                MessageBox.Show("Software : Dalrorex\n" +
+                "CTRPF : Meldato\n\nThis Software Converts Images to C++ Pixels Array.\n" +
+                "With that you can Draw Images with CTRPF Plugin.\n\n" +
+                "If you don't understand something, just watch the Video I made about it " +
+                "or join my Discord Server to get Help.",
+                "CTRPF Drawer",
+                MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        // When You Click YouTube Button
+        private void YouTubeMouseClick(object sender, MouseEventArgs e)
+        {
+            Process.Start("https://www.youtube.com/channel/EXAMPLE_CHANNEL_ID?view_as=subscriber");
+        }
+
+        // When You Click Discord Button
+        private void DiscordMouseClick(object sender, MouseEventArgs e)
+        {
+            Process.Start("https://discord.com/invite/EXAMPLE_INVITE");
+        }
+
+        /// Size Mode
+        private void AssignSizeMode(object sender, EventArgs e)
+        {
+            if (SizeModeList.Text == "Normal")
+            {
+                PictureBox.SizeMode = PictureBoxSizeMode.Normal;
+            }
+            else if (SizeModeList.Text == "Scretch Image")
+            {
+                PictureBox.SizeMode = PictureBoxSizeMode.StretchImage;
+            }
+            else if (SizeModeList.Text == "Center Image")
+            {
+                PictureBox.SizeMode = PictureBoxSizeMode.CenterImage;
+            }
+            else if (SizeModeList.Text == "Zoom")
+            {
+                PictureBox.SizeMode = PictureBoxSizeMode.Zoom;
+            }
+        }
+
+        // Detect If File is an Image
+        private void PictureBoxDragEnter(object sender, DragEventArgs e)
+        {
+            foreach (string ImageSelection in (string[])e.Data.GetData(DataFormats.FileDrop, false))
+            {
+                string GetExtension = Path.GetExtension(ImageSelection).ToLower();
+
+                if (GetExtension == ".jpg" || GetExtension == ".jpeg" || GetExtension == ".jpe" ||
+                GetExtension == ".jfif" || GetExtension == ".png" || GetExtension == ".bmp" ||
+                GetExtension == ".dib" || GetExtension == ".rle" || GetExtension == ".tiff" ||
+                GetExtension == ".tif" || GetExtension == ".tga" || GetExtension == ".jxr" ||
+                GetExtension == ".wdp" || GetExtension == ".heic")
+                {
+                    e.Effect = DragDropEffects.All;
+                }
+                else
+                {
+                    e.Effect = DragDropEffects.None;
+                }
+            }
+        }
+
+        // Drop Image In PictureBox
+        private void PictureBoxDragDrop(object sender, DragEventArgs e)
+        {
+            foreach (string ImageSelection in (string[])e.Data.GetData(DataFormats.FileDrop, false))
+            {
+                string FileNameNoExtension = Path.GetFileNameWithoutExtension(ImageSelection);
+                string GetExtension = Path.GetExtension(ImageSelection).ToLower();
+                string FileNameExtension = FileNameNoExtension + GetExtension;
+
+                StreamWriter WriteHPP = new StreamWriter(FileNameNoExtension + ".hpp");
+                StreamWriter WriteCPP = new StreamWriter(FileNameNoExtension + ".cpp");
+
+                PictureBox.Image = Image.FromFile(ImageSelection);
+
+                BitmapFile = new Bitmap(ImageSelection);
+                int X = 0, Y = 0;
+                string RGBA, R, G, B, A;
+                Color ColorPixel;
+
+                WriteHPP.Write("#ifndef " + FileNameNoExtension + "_HPP\n" +
+                "#define " + FileNameNoExtension + "_HPP\n\n" +
+                "#include \"CTRPluginFramework.hpp\"" + "\n\n" +
+                "namespace CTRPluginFramework\n" +
+                "{\n" + "\t" + "bool OSD_" + FileNameNoExtension + "(const Screen &screen);" + "\n\n" +
+                "\t" + "const uint8_t " + FileNameNoExtension
+                + "_Pixels[" + BitmapFile.Width + " * " + BitmapFile.Height + " * 4] =" + "\n" + "\t" + "{" + "\n");
+
+                for (X = 0; X < BitmapFile.Width; X++)
+                {
+                    for (Y = 0; Y < BitmapFile.Height; Y++)
+                    {
+                        ColorPixel = BitmapFile.GetPixel(X, Y);
+
+                        R = ColorPixel.R.ToString();
+                        G = ColorPixel.G.ToString();
+                        B = ColorPixel.B.ToString();
+                        A = ColorPixel.A.ToString();
+
+                        RGBA = "\t\t" + R + ", " + G + ", " + B + ", " + A + ",\n";
+                        WriteHPP.Write(RGBA);
+                    }
+                }
+                WriteHPP.Write("\t" + "};" + "\n" + "}" + "\n" + "\n" + "#endif");
+
+                // Write A OSD function
+                WriteCPP.Write("#include " + '"' + FileNameNoExtension + ".hpp" + '"' + "\n" + "\n" + 
+                "namespace CTRPluginFramework" + "\n" + "{" + "\n" + "\t" + "bool OSD_" + FileNameNoExtension + "(const Screen &screen)" + "\n" + "\t" + "{" + "\n" +
+                "\t\t" + "int Pixels = 0," + "\n" + 
+                "\t\t\t" + "XLocation = 0, YLocation = 0," + "\n" +
+                "\t\t\t" + "XResult = " + BitmapFile.Width + " + XLocation, YResult = " + BitmapFile.Height + " + YLocation;" + "\n" + "\n" +
+
+                    "\t\t" + "if (screen.IsTop)" + "\n" + "\t\t" + "{" + "\n" +
+                        "\t\t\t" + "for (int X = XLocation; X < XResult; X++)" + "\n" + "\t\t\t" + "{" + "\n" +
+                            "\t\t\t\t" + "for (int Y = YLocation; Y < YResult; Y++)" + "\n" + "\t\t\t\t" + "{" + "\n" + 
+                            
+                                "\t\t\t\t\t" + "screen.DrawPixel(X, Y, Color(" + FileNameNoExtension + "_Pixels[Pixels], " +
+                            FileNameNoExtension + "_Pixels[Pixels + 1], " + FileNameNoExtension + "_Pixels[Pixels + 2], " +
+                            FileNameNoExtension + "_Pixels[Pixels + 3]));" + "\n" +
+                            "\t\t\t\t\t" + "Pixels += 4;" + "\n" + "\t\t\t\t" + "}" + "\n" + "\t\t\t" + "}" + "\n" +
+                            "\t\t\t" + "return true;" + "\n" + "\t\t"  + "}" + "\n" + "\t"  + "}" + "\n" + "}");
+
+                WriteCPP.Close();
+                WriteHPP.Close();
+                
+
+                DialogResult DialogImageConvertWindow =
+                MessageBox.Show("Files Created!" + '\n' + "\n" + FileNameExtension + " Successfully Converted!",
+                "CTRPF Drawer", MessageBoxButtons.OK, MessageBoxIcon.Information);
+
+                if (BitmapFile.Width > 340 && BitmapFile.Height > 200)
+                {
+                    DialogResult DialogBigPictureWarningWindow =
+                    MessageBox.Show("Warning!\n\nYour Picture is Really Big!\n\nDrawing Images with CTRPF causes Lags, especially if they become Big" +
+                    ", so I advise you to try Drawing Images Smaller than or Equal to these Dimensions :\n\nIf Top :\n340x200\n\nIf Bottom :\n280x200",
+                    "CTRPF Drawer", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                }
+            }
+        }
+    }
+}
