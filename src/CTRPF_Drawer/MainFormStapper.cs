@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Diagnostics;
 using System.IO;
+using System.Text.RegularExpressions;
 
 namespace CTRPF_Drawer
 {
@@ -77,7 +78,7 @@ namespace CTRPF_Drawer
         // Detect If File is an Image
         private void PictureBoxDragEnter(object sender, DragEventArgs e)
         {
-            foreach (string ImageSelection in (string[])e.Data.GetData(DataFormats.FileDrop, false))
+            foreach (string ImageSelection in (string[])e.Data.GetData(DataFormats.FileDrop, false) ?? new string[0])
             {
                 string GetExtension = Path.GetExtension(ImageSelection).ToLower();
 
@@ -104,23 +105,25 @@ namespace CTRPF_Drawer
                 string FileNameNoExtension = Path.GetFileNameWithoutExtension(ImageSelection);
                 string GetExtension = Path.GetExtension(ImageSelection).ToLower();
                 string FileNameExtension = FileNameNoExtension + GetExtension;
-
-                StreamWriter WriteHPP = new StreamWriter(FileNameNoExtension + ".hpp");
-                StreamWriter WriteCPP = new StreamWriter(FileNameNoExtension + ".cpp");
+                // C++ Name : Letters, Digits and _ Only, not Starting with a Digit
+                string CPPName = Regex.Replace(FileNameNoExtension, "^(?=[0-9])|[^A-Za-z0-9_]", "_");
 
                 PictureBox.Image = Image.FromFile(ImageSelection);
 
                 BitmapFile = new Bitmap(ImageSelection);
+
+                StreamWriter WriteHPP = new StreamWriter(FileNameNoExtension + ".hpp");
+                StreamWriter WriteCPP = new StreamWriter(FileNameNoExtension + ".cpp");
                 int X = 0, Y = 0;
                 string RGBA, R, G, B, A;
                 Color ColorPixel;
 
-                WriteHPP.Write("#ifndef " + FileNameNoExtension + "_HPP\n" +
-                "#define " + FileNameNoExtension + "_HPP\n\n" +
+                WriteHPP.Write("#ifndef " + CPPName + "_HPP\n" +
+                "#define " + CPPName + "_HPP\n\n" +
                 "#include \"CTRPluginFramework.hpp\"" + "\n\n" +
                 "namespace CTRPluginFramework\n" +
-                "{\n" + "\t" + "bool OSD_" + FileNameNoExtension + "(const Screen &screen);" + "\n\n" +
-                "\t" + "const uint8_t " + FileNameNoExtension
+                "{\n" + "\t" + "bool OSD_" + CPPName + "(const Screen &screen);" + "\n\n" +
+                "\t" + "const uint8_t " + CPPName
                 + "_Pixels[" + BitmapFile.Width + " * " + BitmapFile.Height + " * 4] =" + "\n" + "\t" + "{" + "\n");
 
                 for (X = 0; X < BitmapFile.Width; X++)
@@ -142,7 +145,7 @@ namespace CTRPF_Drawer
 
                 // Write A OSD function
                 WriteCPP.Write("#include " + '"' + FileNameNoExtension + ".hpp" + '"' + "\n" + "\n" + 
-                "namespace CTRPluginFramework" + "\n" + "{" + "\n" + "\t" + "bool OSD_" + FileNameNoExtension + "(const Screen &screen)" + "\n" + "\t" + "{" + "\n" +
+                "namespace CTRPluginFramework" + "\n" + "{" + "\n" + "\t" + "bool OSD_" + CPPName + "(const Screen &screen)" + "\n" + "\t" + "{" + "\n" +
                 "\t\t" + "int Pixels = 0," + "\n" + 
                 "\t\t\t" + "XLocation = 0, YLocation = 0," + "\n" +
                 "\t\t\t" + "XResult = " + BitmapFile.Width + " + XLocation, YResult = " + BitmapFile.Height + " + YLocation;" + "\n" + "\n" +
@@ -151,11 +154,11 @@ namespace CTRPF_Drawer
                         "\t\t\t" + "for (int X = XLocation; X < XResult; X++)" + "\n" + "\t\t\t" + "{" + "\n" +
                             "\t\t\t\t" + "for (int Y = YLocation; Y < YResult; Y++)" + "\n" + "\t\t\t\t" + "{" + "\n" + 
                             
-                                "\t\t\t\t\t" + "screen.DrawPixel(X, Y, Color(" + FileNameNoExtension + "_Pixels[Pixels], " +
-                            FileNameNoExtension + "_Pixels[Pixels + 1], " + FileNameNoExtension + "_Pixels[Pixels + 2], " +
-                            FileNameNoExtension + "_Pixels[Pixels + 3]));" + "\n" +
+                                "\t\t\t\t\t" + "screen.DrawPixel(X, Y, Color(" + CPPName + "_Pixels[Pixels], " +
+                            CPPName + "_Pixels[Pixels + 1], " + CPPName + "_Pixels[Pixels + 2], " +
+                            CPPName + "_Pixels[Pixels + 3]));" + "\n" +
                             "\t\t\t\t\t" + "Pixels += 4;" + "\n" + "\t\t\t\t" + "}" + "\n" + "\t\t\t" + "}" + "\n" +
-                            "\t\t\t" + "return true;" + "\n" + "\t\t"  + "}" + "\n" + "\t"  + "}" + "\n" + "}");
+                            "\t\t\t" + "return true;" + "\n" + "\t\t"  + "}" + "\n" + "\t\t" + "return false;" + "\n" + "\t"  + "}" + "\n" + "}");
 
                 WriteCPP.Close();
                 WriteHPP.Close();

@@ -103,13 +103,16 @@ namespace CTRPF_Drawer.Tests
             using (MainForm Form = NewMainForm())
             {
                 PictureBox PictureBox = Field<PictureBox>(Form, "PictureBox");
-                DragEventArgs ImageDrag = FileDrag("Picture.png"), TextDrag = FileDrag("Notes.txt");
+                DragEventArgs ImageDrag = FileDrag("Picture.png"), TextDrag = FileDrag("Notes.txt"),
+                    PlainTextDrag = new DragEventArgs(new DataObject(DataFormats.Text, "Text"), 0, 0, 0, DragDropEffects.All, DragDropEffects.None);
 
                 Raise(PictureBox, "OnDragEnter", ImageDrag);
                 Raise(PictureBox, "OnDragEnter", TextDrag);
+                Raise(PictureBox, "OnDragEnter", PlainTextDrag);
 
                 Assert.Equal(DragDropEffects.All, ImageDrag.Effect);
                 Assert.Equal(DragDropEffects.None, TextDrag.Effect);
+                Assert.Equal(DragDropEffects.None, PlainTextDrag.Effect);
             }
         }
 
@@ -138,8 +141,9 @@ namespace CTRPF_Drawer.Tests
                 }
                 using (Bitmap Big = new Bitmap(341, 201))
                 {
-                    Big.Save("Big.png", ImageFormat.Png);
+                    Big.Save("1 Big-Picture.png", ImageFormat.Png);
                 }
+                File.WriteAllText("Broken.png", "Not an image");
 
                 using (MainForm Form = NewMainForm())
                 {
@@ -156,11 +160,22 @@ namespace CTRPF_Drawer.Tests
                     Assert.Equal(Pixels.Cast<Color>().Select(Pixel => "\t\t" + Pixel.R + ", " + Pixel.G + ", " + Pixel.B + ", " + Pixel.A + ","), Lines);
                     Assert.Contains("bool OSD_Small(const Screen &screen)\n", Cpp);
                     Assert.Contains("XResult = 3 + XLocation, YResult = 2 + YLocation;", Cpp);
+                    Assert.EndsWith("\t\t\treturn true;\n\t\t}\n\t\treturn false;\n\t}\n}", Cpp);
 
-                    List<string> BigCaptions = Boxes(() => Raise(PictureBox, "OnDragDrop", FileDrag(Path.GetFullPath("Big.png"))));
+                    List<string> BigCaptions = Boxes(() => Raise(PictureBox, "OnDragDrop", FileDrag(Path.GetFullPath("1 Big-Picture.png"))));
 
                     Assert.Equal(2, BigCaptions.Count);
                     Assert.Equal(new Size(341, 201), PictureBox.Image.Size);
+                    // The file names stay; the C++ names hold letters, digits and _ only, and start with no digit.
+                    string BigHpp = File.ReadAllText("1 Big-Picture.hpp"), BigCpp = File.ReadAllText("1 Big-Picture.cpp");
+                    Assert.StartsWith("#ifndef _1_Big_Picture_HPP\n#define _1_Big_Picture_HPP\n", BigHpp);
+                    Assert.Contains("const uint8_t _1_Big_Picture_Pixels[341 * 201 * 4] =", BigHpp);
+                    Assert.StartsWith("#include \"1 Big-Picture.hpp\"\n", BigCpp);
+                    Assert.Contains("bool OSD__1_Big_Picture(const Screen &screen)\n", BigCpp);
+                    Assert.Contains("Color(_1_Big_Picture_Pixels[Pixels], ", BigCpp);
+
+                    Assert.ThrowsAny<Exception>(() => Boxes(() => Raise(PictureBox, "OnDragDrop", FileDrag(Path.GetFullPath("Broken.png")))));
+                    Assert.False(File.Exists("Broken.hpp") || File.Exists("Broken.cpp"));
                 }
             }
             finally
