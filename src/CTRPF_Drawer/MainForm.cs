@@ -24,22 +24,20 @@ namespace CTRPF_Drawer
         {
             InitializeComponent();
 
-            DialogResult DialogWelcomeWindow =
-                MessageBox.Show("Welcome :)", "CTRPF Drawer",
-                MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show("Welcome :)", "CTRPF Drawer",
+            MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
         // When You Click Information Button
         private void InformationsMouseClick(object sender, MouseEventArgs e)
         {
-            DialogResult DialogInformationsWindow =
-                MessageBox.Show("Software : Dalrorex\n" +
-                "CTRPF : Meldato\n\nThis Software Converts Images to C++ Pixels Array.\n" +
-                "With that you can Draw Images with CTRPF Plugin.\n\n" +
-                "If you don't understand something, just watch the Video I made about it " +
-                "or join my Discord Server to get Help.",
-                "CTRPF Drawer",
-                MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show("Software : Dalrorex\n" +
+            "CTRPF : Meldato\n\nThis Software Converts Images to C++ Pixels Array.\n" +
+            "With that you can Draw Images with CTRPF Plugin.\n\n" +
+            "If you don't understand something, just watch the Video I made about it " +
+            "or join my Discord Server to get Help.",
+            "CTRPF Drawer",
+            MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
         // When You Click YouTube Button
@@ -164,13 +162,11 @@ namespace CTRPF_Drawer
                 WriteHPP.Close();
                 
 
-                DialogResult DialogImageConvertWindow =
                 MessageBox.Show("Files Created!" + '\n' + "\n" + FileNameExtension + " Successfully Converted!",
                 "CTRPF Drawer", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                 if (BitmapFile.Width > 340 && BitmapFile.Height > 200)
                 {
-                    DialogResult DialogBigPictureWarningWindow =
                     MessageBox.Show("Warning!\n\nYour Picture is Really Big!\n\nDrawing Images with CTRPF causes Lags, especially if they become Big" +
                     ", so I advise you to try Drawing Images Smaller than or Equal to these Dimensions :\n\nIf Top :\n340x200\n\nIf Bottom :\n280x200",
                     "CTRPF Drawer", MessageBoxButtons.OK, MessageBoxIcon.Warning);
