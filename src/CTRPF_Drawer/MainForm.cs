@@ -14,7 +14,7 @@ namespace CTRPF_Drawer
 		// Get If Process Exists
         private bool ProcessExists(String PName)
         {
-            return Process.GetProcesses().Any(Get => Get.ProcessName == PName);
+            return Process.GetProcesses().Any(RunningProcess => RunningProcess.ProcessName == PName);
         }
 
         /// Bitmap File
@@ -78,13 +78,13 @@ namespace CTRPF_Drawer
         {
             foreach (string ImageSelection in (string[])e.Data.GetData(DataFormats.FileDrop, false) ?? new string[0])
             {
-                string GetExtension = Path.GetExtension(ImageSelection).ToLower();
+                string Extension = Path.GetExtension(ImageSelection).ToLower();
 
-                if (GetExtension == ".jpg" || GetExtension == ".jpeg" || GetExtension == ".jpe" ||
-                GetExtension == ".jfif" || GetExtension == ".png" || GetExtension == ".bmp" ||
-                GetExtension == ".dib" || GetExtension == ".rle" || GetExtension == ".tiff" ||
-                GetExtension == ".tif" || GetExtension == ".tga" || GetExtension == ".jxr" ||
-                GetExtension == ".wdp" || GetExtension == ".heic")
+                if (Extension == ".jpg" || Extension == ".jpeg" || Extension == ".jpe" ||
+                Extension == ".jfif" || Extension == ".png" || Extension == ".bmp" ||
+                Extension == ".dib" || Extension == ".rle" || Extension == ".tiff" ||
+                Extension == ".tif" || Extension == ".tga" || Extension == ".jxr" ||
+                Extension == ".wdp" || Extension == ".heic")
                 {
                     e.Effect = DragDropEffects.All;
                 }
@@ -101,8 +101,8 @@ namespace CTRPF_Drawer
             foreach (string ImageSelection in (string[])e.Data.GetData(DataFormats.FileDrop, false))
             {
                 string FileNameNoExtension = Path.GetFileNameWithoutExtension(ImageSelection);
-                string GetExtension = Path.GetExtension(ImageSelection).ToLower();
-                string FileNameExtension = FileNameNoExtension + GetExtension;
+                string Extension = Path.GetExtension(ImageSelection).ToLower();
+                string FileNameWithExtension = FileNameNoExtension + Extension;
                 // C++ Name : Letters, Digits and _ Only, not Starting with a Digit
                 string CPPName = Regex.Replace(FileNameNoExtension, "^(?=[0-9])|[^A-Za-z0-9_]", "_");
 
@@ -162,7 +162,7 @@ namespace CTRPF_Drawer
                 WriteHPP.Close();
                 
 
-                MessageBox.Show("Files Created!" + '\n' + "\n" + FileNameExtension + " Successfully Converted!",
+                MessageBox.Show("Files Created!" + '\n' + "\n" + FileNameWithExtension + " Successfully Converted!",
                 "CTRPF Drawer", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                 if (BitmapFile.Width > 340 && BitmapFile.Height > 200)
